@@ -1,0 +1,62 @@
+using System;
+
+namespace PocketFreemind
+{
+    /// <summary>
+    /// Converts between UNIX epoch seconds and .NET DateTime values.
+    /// </summary>
+    public sealed class PocketTimeTranslator
+    {
+        static readonly DateTime UtcBaseTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        /// <summary>
+        /// Prevents the <see cref="PocketTimeTranslator"/> class from being instantiated.
+        /// </summary>
+        private PocketTimeTranslator()
+        {
+        }
+
+        /// <summary>
+        /// Returns a C#/.NET DateTime for a UNIX epoch second.
+        /// </summary>
+        /// <param name="seconds">Epoch time in seconds</param>
+        public static DateTime FromEpochSeconds(long seconds)
+        {
+            DateTime time;
+
+
+            DateTime utcTime = UtcBaseTime;//默认就是1970年
+            // The result is converted to local time; e.g. 86400 is 2 January 1970 00:00 UTC, shown
+            // in the device's time zone.
+            time = utcTime.Add(new TimeSpan(seconds * TimeSpan.TicksPerSecond)).ToLocalTime();
+
+            return time;
+        }
+        /// <summary>
+        /// Returns a C#/.NET DateTime for a UNIX epoch second.
+        /// </summary>
+        /// <param name="seconds">Epoch time in seconds</param>
+        public static DateTime FromEpochSeconds(string seconds)
+        {
+            // Parsed as Int32, so values past 2147483647 throw an OverflowException even though
+            // the overload takes a long.
+            long seconds_num = Int32.Parse(seconds);
+            return PocketTimeTranslator.FromEpochSeconds(seconds_num);
+        }
+
+        /// <summary>
+        /// Returns a UNIX epoch time in seconds for a C#/.NET DateTime.
+        /// </summary>
+        /// <param name="time">.NET DateTime instance</param>
+        public static long ToEpochSeconds(DateTime time)
+        {
+            long epochSeconds;
+
+            // The UTC base is subtracted without converting a local-kind time first, so the result
+            // is offset by the local zone unless the caller passes UTC.
+            epochSeconds = (long)(time - UtcBaseTime).TotalSeconds;
+
+            return epochSeconds;
+        }
+    }
+}
