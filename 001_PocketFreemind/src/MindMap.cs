@@ -595,7 +595,7 @@ namespace PocketFreemind
 
             // Removed first so that InsertNode at index minus 1 recomputes the neighbours from the
             // shortened list.
-            parentNode.Items.RemoveAt(currentIndex);
+            RemoveNode(currentNode);
 
             InsertNode(currentNode, parentNode, currentIndex - 1);
 
@@ -627,7 +627,7 @@ namespace PocketFreemind
                 return false;
             }
 
-            parentNode.Items.RemoveAt(currentIndex);
+            RemoveNode(currentNode);
 
             InsertNode(currentNode, parentNode, currentIndex + 1);
 
@@ -660,9 +660,8 @@ namespace PocketFreemind
 
             int parentIndex = grandParentNode.Items.IndexOf(parentNode);
 
-            // The node is placed right after its former parent within the grandparent's children;
-            // the links of its old siblings are not rewired.
-            parentNode.Items.Remove(this.CurrentMapNode);
+            // The node is placed right after its former parent within the grandparent's children.
+            RemoveNode(currentNode);
 
             InsertNode(currentNode, grandParentNode, parentIndex + 1);
 
@@ -695,7 +694,7 @@ namespace PocketFreemind
                 return false;
             }
 
-            parentNode.Items.Remove(this.CurrentMapNode);
+            RemoveNode(currentNode);
 
             // The node becomes the last child of its former previous sibling.
             AddChild(currentNode, previousSibling);
@@ -755,9 +754,9 @@ namespace PocketFreemind
         private static void AddChild(MindMapNode newNode, MindMapNode parentNode)
         {
             newNode.Parent = parentNode;
-            // The previous last child, if any, is the new node's predecessor; NextSibling is left
-            // as it was.
+            // The previous last child, if any, is the new node's predecessor; it has no successor.
             newNode.PreviousSibling = parentNode.LastChild;
+            newNode.NextSibling = null;
 
             if (parentNode.LastChild != null)
             {
@@ -765,6 +764,24 @@ namespace PocketFreemind
             }
 
             parentNode.Items.Add(newNode);
+        }
+
+        /// <summary>
+        /// Takes a node out of its parent, linking its old neighbours to each other.
+        /// </summary>
+        private static void RemoveNode(MindMapNode node)
+        {
+            if (node.NextSibling != null)
+            {
+                node.NextSibling.PreviousSibling = node.PreviousSibling;
+            }
+
+            if (node.PreviousSibling != null)
+            {
+                node.PreviousSibling.NextSibling = node.NextSibling;
+            }
+
+            ((MindMapNode)node.Parent).Items.Remove(node);
         }
 
         /// <summary>

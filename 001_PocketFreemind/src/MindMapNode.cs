@@ -52,12 +52,17 @@ namespace PocketFreemind {
 			
 			this.Text = sourceNode.Text;
 			
-			// Only child nodes are copied deeply; other item kinds in Items, the custom attributes
-			// and the sibling and parent links are not carried over.
+			// Only child nodes are copied deeply; other item kinds in Items and the custom
+			// attributes are not carried over. The copies are linked as ReadInnerXml links them.
 			foreach (MindMapItemBase child in sourceNode.Items) {
 				if (child is MindMapNode) {
-					MindMapNode childNode = (MindMapNode)child;
-					this.Items.Add(new MindMapNode(childNode));
+					MindMapNode childNode = new MindMapNode((MindMapNode)child);
+					childNode.Parent = this;
+					childNode.PreviousSibling = this.LastChild;
+					if (this.LastChild != null) {
+						this.LastChild.NextSibling = childNode;
+					}
+					this.Items.Add(childNode);
 				}
 			}
 		}

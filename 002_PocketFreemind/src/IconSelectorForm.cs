@@ -247,7 +247,7 @@ namespace pocketFreemind
             listViewItem68.Text = "Male 2";
             listViewItem69.ImageIndex = 19;
             listViewItem69.Text = "Females";
-            listViewItem70.ImageIndex = 18;
+            listViewItem70.ImageIndex = 44;
             listViewItem70.Text = "Group";
             this.iconListView.Items.Add(listViewItem1);
             this.iconListView.Items.Add(listViewItem2);

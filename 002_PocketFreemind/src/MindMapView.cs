@@ -90,10 +90,11 @@ namespace PocketFreemind
 
         #region Public methods
         /// <summary>
-        /// Follows the map's events; called once after MindMap is set.
+        /// Shows the map and follows its events; called once after MindMap is set.
         /// </summary>
         public void PostInit()
         {
+            MindMap_MapLoaded(this, new MindMapEventArgs(_MindMap.RootNode));
             _MindMap.MapLoaded += new EventHandler<MindMapEventArgs>(this.MindMap_MapLoaded);
             _MindMap.CurrentMapNodeNodeChanged += new EventHandler<MindMapEventArgs>(this.MindMap_CurrentMapNodeChanged);
             _MindMap.ChildAdded += new EventHandler<MindMapEventArgs>(this.MindMap_StructureChanged);

@@ -28,6 +28,7 @@ namespace PocketFreemind
         {
           XmlReaderSettings settings = new XmlReaderSettings();
           settings.ProhibitDtd = true;
+          settings.IgnoreWhitespace = true;
           using (XmlReader xr = XmlReader.Create(fs, settings))
           {
             XmlSerializer ser = new XmlSerializer(typeof(NodeStyleManager));
