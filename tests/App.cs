@@ -145,6 +145,14 @@ namespace PocketFreemind.Tests
         /// </summary>
         public static void OnModal(Action<Form> action)
         {
+            OnModal(action, false);
+        }
+
+        /// <summary>
+        /// The same, for the next file dialog or for the next other modal form.
+        /// </summary>
+        private static void OnModal(Action<Form> action, bool fileDialog)
+        {
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -153,7 +161,7 @@ namespace PocketFreemind.Tests
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
                     Form f = Application.OpenForms[i];
-                    if (f.Modal)
+                    if (f.Modal && (f.GetType().Name == "DialogForm") == fileDialog)
                     {
                         timer.Stop();
                         timer.Dispose();
@@ -203,7 +211,7 @@ namespace PocketFreemind.Tests
                         ((Button)c).PerformClick();
                     }
                 }
-            });
+            }, true);
         }
 
         public static void Pump()

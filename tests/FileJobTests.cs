@@ -1,0 +1,111 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PocketFreemind.Tests
+{
+    /// <summary>
+    /// New, Open, Save, the unsaved-changes prompt and Exit.
+    /// </summary>
+    public class FileJobTests
+    {
+        [Fact]
+        public void NewAsksFirstThenStartsAFreshMapAndRecordsTheFileLeft()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                app.Map.IsDirty = true;
+                string caption = null;
+                App.OnModal(f => { caption = f.Text; App.Press(f, "No"); });
+                app.Click("newMenuItem");
+                Assert.Equal("Unsaved Changes", caption);
+                Assert.Equal("New Mindmap", app.Shape());
+                Assert.Equal("New Mindmap", app.Form.Text);
+                Assert.Equal(Path.Combine(app.Dir, "map.mm"), app.Field<MenuItem>("recentMenu").MenuItems[0].Text);
+            }
+        }
+
+        [Fact]
+        public void OpenReadsAFileAndSaveKeepsWhatTheModelDoesNotKnow()
+        {
+            using (App app = new App())
+            {
+                string path = app.Write("rich.mm", Maps.Rich);
+                App.OnFileDialog(path, "Open");
+                app.Click("openMenu");
+                Assert.Equal("Top(A(A1,A2),B)", app.Shape());
+                Assert.Equal("Top", app.Form.Text);
+
+                string saved = app.SaveAndRead();
+                Assert.Contains("<hook NAME=\"plugin\"><text>kept</text></hook>", saved);
+                Assert.Contains("<attribute NAME=\"k\" VALUE=\"v\" />", saved);
+                Assert.Contains("<p>Hello &amp; &lt;you&gt;</p><p>line2</p>", saved);
+                Assert.Contains("FOLDED=\"true\"", saved);
+
+                string broken = app.Write("broken.mm", "<map><node TEXT=\"x\">");
+                string caption = null;
+                App.OnModal(f => { caption = f.Text; App.Press(f, "OK"); });
+                App.OnFileDialog(broken, "Open");
+                app.Click("openMenu");
+                Assert.Equal("Fail to open file", caption);
+            }
+        }
+
+        [Fact]
+        public void SaveOfANewMapGoesToSaveAsOfferingTheRootText()
+        {
+            using (App app = new App())
+            {
+                string path = Path.Combine(app.Dir, "first.mm");
+                string offered = null;
+                App.OnFileDialog(path, "Save", name => offered = name);
+                app.Click("saveMenu");
+                Assert.Equal("New Mindmap", offered);
+                Assert.Contains("TEXT=\"New Mindmap\"", File.ReadAllText(path));
+
+                app.Click("noteWindowMenu");
+                App.Get<TextBox>(app.View, "noteWindow").Text = "a note";
+                Assert.Contains("<p>a note</p>", app.SaveAndRead());
+            }
+        }
+
+        [Fact]
+        public void ThePromptsCancelStaysAndYesSaves()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                app.Select("B");
+                app.Click("deleteMenu");
+                App.OnModal(f => App.Press(f, "Cancel"));
+                app.Click("newMenuItem");
+                Assert.Equal("Root(A(A1,A2),C)", app.Shape());
+
+                App.OnModal(f => App.Press(f, "Yes"));
+                app.Click("newMenuItem");
+                Assert.Equal("New Mindmap", app.Shape());
+                Assert.DoesNotContain("\"B\"", File.ReadAllText(Path.Combine(app.Dir, "map.mm")));
+            }
+        }
+
+        [Fact]
+        public void ExitAsksFirstAndRecordsTheOpenFile()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                app.Select("B");
+                app.Click("deleteMenu");
+                App.OnModal(f => App.Press(f, "Cancel"));
+                app.Click("exitMenu");
+                Assert.True(app.Form.Visible);
+
+                App.OnModal(f => App.Press(f, "Yes"));
+                app.Click("exitMenu");
+                Assert.False(app.Form.Visible);
+                MenuItem recent = new MenuItem();
+                new RecentFileManager().refreshMenuRecentFile(recent, delegate { });
+                Assert.Equal(app.Map.FileName, recent.MenuItems[0].Text);
+                Assert.DoesNotContain("\"B\"", File.ReadAllText(app.Map.FileName));
+            }
+        }
+    }
+}
