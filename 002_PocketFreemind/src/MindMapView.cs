@@ -196,7 +196,7 @@ namespace PocketFreemind
             return noteWindow.Visible && noteWindow.Focused;
         }
 
-        public new void SelectAll()
+        public void SelectAll()
         {
             noteWindow.SelectAll();
         }
