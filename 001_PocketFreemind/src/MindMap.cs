@@ -532,23 +532,12 @@ namespace PocketFreemind
                 return;
             }
 
-            MindMapItemBase nextSibling = this.CurrentMapNode.NextSibling;
             MindMapItemBase previousSibling = this.CurrentMapNode.PreviousSibling;
             MindMapItemBase parent = this.CurrentMapNode.Parent;
 
-            // The neighbours are relinked before removal so the sibling chain skips the deleted
-            // node. The deleted node keeps its own stale links.
-            if (nextSibling != null)
-            {
-                nextSibling.PreviousSibling = previousSibling;
-            }
-
-            if (previousSibling != null)
-            {
-                previousSibling.NextSibling = nextSibling;
-            }
-
-            ((MindMapNode)parent).Items.Remove(this.CurrentMapNode);
+            // The neighbours are relinked on removal so the sibling chain skips the deleted node.
+            // The deleted node keeps its own stale links.
+            RemoveNode(this.CurrentMapNode);
 
             // Selection falls back to the previous sibling, else the parent; a first child with a
             // next sibling still moves selection up to the parent.
