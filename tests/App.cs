@@ -17,12 +17,13 @@ namespace PocketFreemind.Tests
         public PocketFreemindForm Form;
         public readonly string Dir;
 
-        public App(string mapXml = null, string dir = null)
+        public App(string mapXml = null, string dir = null, bool relativeName = false)
         {
             Dir = dir ?? Path.Combine(Path.GetTempPath(), "pfm-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
             Environment.CurrentDirectory = Dir;
-            Form = (mapXml != null) ? new PocketFreemindForm(Write("map.mm", mapXml)) : new PocketFreemindForm();
+            string path = (mapXml != null) ? Write("map.mm", mapXml) : null;
+            Form = (path != null) ? new PocketFreemindForm(relativeName ? "map.mm" : path) : new PocketFreemindForm();
             Form.Show();
             Pump();
         }

@@ -26,6 +26,47 @@ namespace PocketFreemind.Tests
         }
 
         [Fact]
+        public void SaveAfterNewGoesToSaveAsAndLeavesTheFileLeft()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                string left = app.Map.FileName;
+                app.Click("newMenuItem");
+                Assert.False(app.Map.IsDirty);
+                app.Click("newChildMenu");
+                app.Editor.Hide();
+                string offered = null;
+                App.OnFileDialog(Path.Combine(app.Dir, "second.mm"), "Save", name => offered = name);
+                app.Click("saveMenu");
+                Assert.Equal("New Mindmap", offered);
+                Assert.Equal(Maps.Tree, File.ReadAllText(left));
+            }
+        }
+
+        [Fact]
+        public void TextAndColourChangesCountAsUnsaved()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                app.Select("B");
+                app.Click("editMenu");
+                app.EditBox.Text = "Bee";
+                App.Key(app.EditBox, '\r');
+                string caption = null;
+                App.OnModal(f => { caption = f.Text; App.Press(f, "Cancel"); });
+                app.Click("newMenuItem");
+                Assert.Equal("Unsaved Changes", caption);
+
+                app.Click("saveMenu");
+                LookJobTests.PickColor(app, "nodeColorMenu", "okMenu");
+                caption = null;
+                App.OnModal(f => { caption = f.Text; App.Press(f, "Cancel"); });
+                app.Click("newMenuItem");
+                Assert.Equal("Unsaved Changes", caption);
+            }
+        }
+
+        [Fact]
         public void OpenReadsAFileAndSaveKeepsWhatTheModelDoesNotKnow()
         {
             using (App app = new App())

@@ -89,7 +89,7 @@ namespace PocketFreemind.Tests
         /// <summary>
         /// Answers the colour picker: a click on its field, then OK or Cancel.
         /// </summary>
-        private static Color PickColor(App app, string menu, string answer)
+        internal static Color PickColor(App app, string menu, string answer)
         {
             Color picked = Color.Empty;
             App.OnModal(delegate(Form picker)

@@ -48,6 +48,22 @@ namespace PocketFreemind.Tests
         }
 
         [Fact]
+        public void TheEditorsLeaveTheWindowUnscrolled()
+        {
+            using (App app = new App(Maps.Tree))
+            {
+                app.Select("B");
+                foreach (string menu in new string[] { "editMenu", "editMenu", "editLongNodeMenu" })
+                {
+                    app.Click(menu);
+                    App.Key(app.EditBox, (char)27);
+                    Assert.Equal(0, app.Form.AutoScrollPosition.Y);
+                    Assert.Equal(app.Form.ClientSize.Height, app.Form.DisplayRectangle.Height);
+                }
+            }
+        }
+
+        [Fact]
         public void NewChildAndSiblingAreSelectedAndEditedAndTheRootGetsNoSibling()
         {
             using (App app = new App(Maps.Tree))

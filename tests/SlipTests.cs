@@ -53,5 +53,35 @@ namespace PocketFreemind.Tests
                 Assert.Equal("A", app.Tree.Text);
             }
         }
+
+        [Fact]
+        public void ElementsTheModelDoesNotKnowAmongTheChildrenStayThroughEdits()
+        {
+            using (App app = new App("<map version=\"0.9.0\"><node TEXT=\"Trip\"><node TEXT=\"Route\"><edge STYLE=\"bezier\"/>"
+                + "<node TEXT=\"One\"/><node TEXT=\"Two\"/><hook NAME=\"accessories/plugins/NodeNote.properties\"/></node>"
+                + "<node TEXT=\"Budget\"/></node></map>"))
+            {
+                app.Select("Route", "One");
+                app.Click("nodeRightMenu");
+                Assert.Equal("Trip(Route(One,Two),Budget)", app.Shape());
+                app.Click("nodeDownMenu");
+                Assert.Equal("Trip(Route(Two,One),Budget)", app.Shape());
+                app.Click("nodeUpMenu");
+                Assert.Equal("Trip(Route(One,Two),Budget)", app.Shape());
+                app.Select("Route", "Two");
+                app.Click("newSiblingMenu");
+                app.EditBox.Text = "Three";
+                App.Key(app.EditBox, '\r');
+                Assert.Equal("Trip(Route(One,Two,Three),Budget)", app.Shape());
+                app.Select("Route", "One");
+                app.Click("deleteMenu");
+                Assert.Equal("Trip(Route(Two,Three),Budget)", app.Shape());
+                Assert.Equal("Route", app.Tree.Text);
+
+                string saved = app.SaveAndRead();
+                Assert.Contains("<edge STYLE=\"bezier\" />", saved);
+                Assert.Contains("<hook NAME=\"accessories/plugins/NodeNote.properties\" />", saved);
+            }
+        }
     }
 }

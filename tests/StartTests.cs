@@ -10,13 +10,13 @@ namespace PocketFreemind.Tests
         public void StartShowsTheGivenMapAndRecentFilesLastAcrossStarts()
         {
             string dir, path;
-            using (App app = new App(Maps.Tree))
+            using (App app = new App(Maps.Tree, null, true))
             {
                 Assert.Equal("0.6.0 Beta 1", app.Field<SplashForm>("_SplashForm").Version);
                 Assert.False(app.Field<SplashForm>("_SplashForm").Visible);
                 Assert.Equal("Root", app.Form.Text);
                 Assert.Equal("Root(A(A1,A2),B,C)", app.Shape());
-                path = app.Map.FileName;
+                path = Path.Combine(app.Dir, "map.mm");
                 dir = app.Dir;
                 app.Click("newMenuItem");
             }

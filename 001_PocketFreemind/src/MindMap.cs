@@ -341,12 +341,16 @@ namespace PocketFreemind
         /// </summary>
         public void New()
         {
+            FileName = "";
+
             // The root becomes current before PerformLoad, so MapLoaded handlers see a valid
             // selection.
             this.CurrentMapNode = this.RootNode = new MindMapNode();
             this.RootNode.Text = "New Mindmap";
 
             this.PerformLoad();
+
+            _IsDirty = false;
         }
 
         /// <summary>
@@ -402,6 +406,8 @@ namespace PocketFreemind
 
         public void PerformNodeTextEdit()
         {
+            this.IsDirty = true;
+
             if (OnNodeTextEdited != null)
             {
                 OnNodeTextEdited(this, new MindMapEventArgs(this.CurrentMapNode));
@@ -409,6 +415,8 @@ namespace PocketFreemind
         }
         public void PerformNodeIconChanged()
         {
+            this.IsDirty = true;
+
             if (OnNodeIconChanged != null)
             {
                 OnNodeIconChanged(this, new MindMapEventArgs(this.CurrentMapNode));
@@ -416,6 +424,8 @@ namespace PocketFreemind
         }
         public void PerformNodeColorChanged()
         {
+            this.IsDirty = true;
+
             if (OnNodeColorChanged != null)
             {
                 OnNodeColorChanged(this, new MindMapEventArgs(this.CurrentMapNode));
@@ -423,6 +433,8 @@ namespace PocketFreemind
         }
         public void PerformNodeBackColorChanged()
         {
+            this.IsDirty = true;
+
             if (OnNodeBackColorChanged != null)
             {
                 OnNodeBackColorChanged(this, new MindMapEventArgs(this.CurrentMapNode));
@@ -430,6 +442,8 @@ namespace PocketFreemind
         }
         public void PerformNodeBoldChanged()
         {
+            this.IsDirty = true;
+
             if (OnNodeBoldChanged != null)
             {
                 OnNodeBoldChanged(this, new MindMapEventArgs(this.CurrentMapNode));
@@ -539,9 +553,9 @@ namespace PocketFreemind
             // The deleted node keeps its own stale links.
             RemoveNode(this.CurrentMapNode);
 
-            // Selection falls back to the previous sibling, else the parent; a first child with a
-            // next sibling still moves selection up to the parent.
-            this.CurrentMapNode = (MindMapNode)(previousSibling != null ? previousSibling : parent);
+            // Selection falls back to the previous sibling when it is a node, else the parent; a
+            // first child with a next sibling still moves selection up to the parent.
+            this.CurrentMapNode = (MindMapNode)(previousSibling is MindMapNode ? previousSibling : parent);
 
             if (OnNodeDeleted != null)
             {
@@ -674,10 +688,10 @@ namespace PocketFreemind
             MindMapNode currentNode = this.CurrentMapNode;
 
             MindMapNode parentNode = (MindMapNode)currentNode.Parent;
-            MindMapNode previousSibling = (MindMapNode)currentNode.PreviousSibling;
+            MindMapNode previousSibling = currentNode.PreviousSibling as MindMapNode;
 
-            // A first child has no previous sibling to become its new parent, so it cannot be
-            // indented.
+            // A node with no node just before it has no previous sibling to become its new parent,
+            // so it cannot be indented.
             if (previousSibling == null)
             {
                 return false;
@@ -783,19 +797,19 @@ namespace PocketFreemind
         {
             newNode.Parent = parentNode;
 
-            MindMapNode m1 = null;
-            MindMapNode m2 = null;
+            MindMapItemBase m1 = null;
+            MindMapItemBase m2 = null;
 
             // The neighbours are found before Insert shifts the list: index minus 1 becomes the
             // predecessor and the item at index becomes the successor.
             if (index > 0)
             {
-                m1 = (MindMapNode)parentNode.Items[index - 1];
+                m1 = parentNode.Items[index - 1];
             }
 
             if (index < parentNode.Items.Count)
             {
-                m2 = (MindMapNode)parentNode.Items[index];
+                m2 = parentNode.Items[index];
             }
 
             if (m1 != null)

@@ -742,7 +742,6 @@ namespace PocketFreemind
             //
             this.AutoScaleDimensions = new SizeF(96F, 96F);  
             this.AutoScaleMode = AutoScaleMode.Dpi;  
-            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 268);
             this.Controls.Add(this.findForm);
             this.Controls.Add(this.panel1);

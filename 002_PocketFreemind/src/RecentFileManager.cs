@@ -57,6 +57,7 @@ namespace PocketFreemind
                 return;
             }
 
+            fileName = Path.GetFullPath(fileName);
             _FileNames.Remove(fileName);
             _FileNames.Insert(0, fileName);
             if (_FileNames.Count > MAX_FILES)
