@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -48,21 +49,22 @@ namespace PocketFreemind.Tests
         {
             using (App app = new App(Maps.Tree))
             {
+                Action newAsksFirst = delegate
+                {
+                    string caption = null;
+                    App.OnModal(f => { caption = f.Text; App.Press(f, "Cancel"); });
+                    app.Click("newMenuItem");
+                    Assert.Equal("Unsaved Changes", caption);
+                };
                 app.Select("B");
                 app.Click("editMenu");
                 app.EditBox.Text = "Bee";
                 App.Key(app.EditBox, '\r');
-                string caption = null;
-                App.OnModal(f => { caption = f.Text; App.Press(f, "Cancel"); });
-                app.Click("newMenuItem");
-                Assert.Equal("Unsaved Changes", caption);
+                newAsksFirst();
 
                 app.Click("saveMenu");
                 LookJobTests.PickColor(app, "nodeColorMenu", "okMenu");
-                caption = null;
-                App.OnModal(f => { caption = f.Text; App.Press(f, "Cancel"); });
-                app.Click("newMenuItem");
-                Assert.Equal("Unsaved Changes", caption);
+                newAsksFirst();
             }
         }
 
