@@ -91,6 +91,42 @@ namespace PocketFreemind.Tests
                 App.OnFileDialog(broken, "Open");
                 app.Click("openMenu");
                 Assert.Equal("Fail to open file", caption);
+                app.SaveAndRead();
+                Assert.Equal(path, app.Map.FileName);
+                Assert.Equal("<map><node TEXT=\"x\">", File.ReadAllText(broken));
+
+                app.Map.Load(app.Write("twice.mm", "<map><node TEXT=\"T\"><attribute NAME=\"k\" VALUE=\"1\"/>"
+                    + "<attribute NAME=\"k\" VALUE=\"2\"/></node></map>"));
+                saved = app.SaveAndRead();
+                Assert.Contains("<attribute NAME=\"k\" VALUE=\"1\" />", saved);
+                Assert.Contains("<attribute NAME=\"k\" VALUE=\"2\" />", saved);
+            }
+        }
+
+        [Fact]
+        public void SaveKeepsLineBreaksAndEmojiAndWritesTimesInUtc()
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (App app = new App(Maps.Tree))
+                {
+                    MindMapNode b = app.Select("B");
+                    app.Click("editLongNodeMenu");
+                    app.EditBox.Text = "one\r\ntwo \U0001F600";
+                    App.Key(app.EditBox, '\r');
+                    Assert.InRange(long.Parse(b.GetAttribute("MODIFIED")) - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), -60, 60);
+                    app.Click("saveMenu");
+                    app.Map.Load(app.Map.FileName);
+                    Assert.Equal("Root(A(A1,A2),one\r\ntwo \U0001F600,C)", app.Shape());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
             }
         }
 
@@ -127,6 +163,16 @@ namespace PocketFreemind.Tests
                 app.Click("newMenuItem");
                 Assert.Equal("New Mindmap", app.Shape());
                 Assert.DoesNotContain("\"B\"", File.ReadAllText(Path.Combine(app.Dir, "map.mm")));
+            }
+
+            using (App app = new App())
+            {
+                app.Click("newChildMenu");
+                app.Editor.Hide();
+                App.OnModal(f => App.Press(f, "Yes"));
+                App.OnFileDialog(Path.Combine(app.Dir, "unsaved.mm"), "Cancel");
+                app.Click("newMenuItem");
+                Assert.Equal("New Mindmap()", app.Shape());
             }
         }
 

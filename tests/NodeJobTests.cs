@@ -21,6 +21,8 @@ namespace PocketFreemind.Tests
                 Assert.Equal("B", app.EditBox.Text);
                 app.EditBox.Text = "dropped";
                 App.Key(app.EditBox, (char)27);
+                app.View.Focus();
+                App.Pump();
                 Assert.False(app.Editor.Visible);
                 Assert.Equal("B", b.Text);
 
@@ -136,6 +138,10 @@ namespace PocketFreemind.Tests
                 app.Click("copyMenu");
                 Assert.Equal("plain", Clipboard.GetDataObject().GetData(DataFormats.Text));
                 App.Key(app.EditBox, (char)27);
+
+                Clipboard.Clear();
+                app.Click("pasteMenu");
+                Assert.Equal("Root(A(A1(B),A2),C(A(A1,A2),plain()))", app.Shape());
             }
         }
 

@@ -19,6 +19,11 @@ namespace PocketFreemind.Tests
                 app.Select("A", "A3");
                 app.Click("nodeRightMenu");
                 Assert.Equal("R(A(A1(A3)),A2,B,C)", app.Shape());
+                app.Select("B");
+                app.Click("nodeRightMenu");
+                app.Select("C");
+                app.Click("nodeRightMenu");
+                Assert.Equal("R(A(A1(A3)),A2(B,C))", app.Shape());
             }
 
             using (App app = new App("<map><node TEXT=\"R\"><node TEXT=\"X\"/><node TEXT=\"Y\"/></node></map>"))

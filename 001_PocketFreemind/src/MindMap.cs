@@ -359,12 +359,10 @@ namespace PocketFreemind
         /// <param name="filename">The name of the file to load.</param>
         public void Load(string filename)
         {
-            FileName = filename;
-
             try
             {
                 // Create an XmlReader
-                using (XmlReader reader = XmlReader.Create(this.FileName))
+                using (XmlReader reader = XmlReader.Create(filename))
                 {
 
                     XmlDocument doc = new XmlDocument();
@@ -389,8 +387,9 @@ namespace PocketFreemind
                 throw;
             }
 
-            // Set after parsing so the selection is never left on a node from the previously
-            // loaded tree.
+            // Set after parsing, so a file that fails to load leaves FileName and the selection on
+            // the map still shown.
+            FileName = filename;
             this.CurrentMapNode = this.RootNode;
             this.PerformLoad();
 

@@ -237,12 +237,14 @@ namespace PocketFreemind
         /// normal XML rules, such as &lt;, &gt;, ", ', and &amp; are NOT to be escaped.</param>
         protected string XmlEncode(string text, bool isRichContent)
         {
-            // Characters 32 to 126 pass through; CR and LF are dropped entirely; everything else
-            // becomes a character reference, e.g. 'é' (233) gives "&#xe9;" normally and "&#233;"
-            // for rich content.
+            // Characters 32 to 126 pass through; CR and LF are dropped from rich content only;
+            // everything else becomes a character reference, e.g. 'é' (233) gives "&#xe9;"
+            // normally and "&#233;" for rich content, and a surrogate pair gives one reference.
             StringBuilder encodedText = new StringBuilder();
 
             int charValue;
+
+            char highSurrogate = '\0';
 
             // A null text throws here; callers must pass at least an empty string.
             foreach (char charWide in text.ToCharArray())
@@ -275,12 +277,21 @@ namespace PocketFreemind
                 {
                     encodedText.Append(charWide);
                 }
-                else if (charValue == 13 || charValue == 10)
+                else if (isRichContent && (charValue == 13 || charValue == 10))
                 {
                     //has a line break in it
                 }
+                else if (char.IsHighSurrogate(charWide))
+                {
+                    highSurrogate = charWide;
+                }
                 else
                 {
+                    if (char.IsSurrogatePair(highSurrogate, charWide))
+                    {
+                        charValue = char.ConvertToUtf32(highSurrogate, charWide);
+                    }
+
                     if (isRichContent)
                     {
                         encodedText.Append("&#");

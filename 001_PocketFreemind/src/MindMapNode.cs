@@ -313,10 +313,11 @@ namespace PocketFreemind {
 					else if (child is MindMapRichContent && this._Content == null) {
 						this._Content = (MindMapRichContent)child;
 					}
-					else if (child is MindMapAttribute){
+					else if (child is MindMapAttribute
+						&& !this._CustomAttributes.ContainsKey(((MindMapAttribute)child).Name)){
 						MindMapAttribute att = child as MindMapAttribute;
-						// Add throws on a duplicate attribute name, so XML carrying the same
-						// custom attribute twice fails to load.
+						// A later attribute of the same name falls through to Items, like a
+						// duplicate icon, and is written back on save.
 						this._CustomAttributes.Add(att.Name, att.Value);
 					}
 					else {

@@ -52,9 +52,8 @@ namespace PocketFreemind
         {
             long epochSeconds;
 
-            // The UTC base is subtracted without converting a local-kind time first, so the result
-            // is offset by the local zone unless the caller passes UTC.
-            epochSeconds = (long)(time - UtcBaseTime).TotalSeconds;
+            // A local or unspecified time is taken to UTC before the UTC base is subtracted.
+            epochSeconds = (long)(time.ToUniversalTime() - UtcBaseTime).TotalSeconds;
 
             return epochSeconds;
         }

@@ -168,6 +168,8 @@ namespace PocketFreemind
 				Commit();
 				Hide();
 			} else if ( e.KeyChar == (char)27 ) {
+				// The node is let go first, so a LostFocus after hiding commits nothing.
+				_EditedNode = null;
 				Hide();
 			}
 		}

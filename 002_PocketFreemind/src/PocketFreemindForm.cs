@@ -255,12 +255,12 @@ namespace PocketFreemind
             if (nodeTextEditor.Visible)
             {
                 nodeTextEditor.SelectedText = 
-                    Clipboard.GetDataObject().GetData(DataFormats.Text).ToString();
+                    Clipboard.GetText();
             }
             else if(this.mapView.isEditingNote())
             {
                 this.mapView.SelectedText = 
-                    Clipboard.GetDataObject().GetData(DataFormats.Text).ToString();
+                    Clipboard.GetText();
             }
             else
             {
@@ -270,7 +270,7 @@ namespace PocketFreemind
                 // another program; paste sees "Ideas" != "foo", clears the node clipboard and adds
                 // a child "foo".
                 if(_MindMapClipboard.HasContent()
-                && _MindMapClipboard.Get().Text != Clipboard.GetDataObject().GetData(DataFormats.Text).ToString())
+                && _MindMapClipboard.Get().Text != Clipboard.GetText())
                 {
                     _MindMapClipboard.Clear();
                 }
@@ -287,7 +287,7 @@ namespace PocketFreemind
                 else
                 { 
                     _MindMap.AddChild(
-                        Clipboard.GetDataObject().GetData(DataFormats.Text).ToString());
+                        Clipboard.GetText());
                 }
 
                 // After a node paste the text editor is hidden and focus returns to the map, so
@@ -818,7 +818,8 @@ namespace PocketFreemind
 
         /// <summary>
         /// Commits the note first so unsaved note edits count toward IsDirty. Returns No when
-        /// nothing is dirty. Callers abort only on Cancel, so Yes and No both let them go on.
+        /// nothing is dirty. Callers abort only on Cancel, so Yes and No both let them go on; a
+        /// Save As cancelled after Yes gives Cancel.
         /// </summary>
         private DialogResult saveIfDirty()
         {
@@ -838,6 +839,13 @@ namespace PocketFreemind
                     if(_MindMap.IsNew())
                     {
                         saveAsMenu_Click(this, EventArgs.Empty);
+
+                        // A cancelled Save As leaves the map unnamed and unsaved, so the caller
+                        // stays.
+                        if(_MindMap.IsNew())
+                        {
+                            return DialogResult.Cancel;
+                        }
                     }
                     else
                     {

@@ -335,6 +335,7 @@ namespace PocketFreemind
 				aStyle.NodeColor = theColorPicker.Color;
 				nodeColorButton.Text = ColorToHexString( theColorPicker.Color );
 			}
+			theColorPicker.Dispose();
 		}
 
 		private void nodeBgColorButton_Click(object sender, System.EventArgs e)
@@ -349,6 +350,7 @@ namespace PocketFreemind
 				aStyle.BackgroundColor = theColorPicker.Color;
 				nodeBgColorButton.Text = ColorToHexString( theColorPicker.Color );
 			}
+			theColorPicker.Dispose();
           
 		}
 
