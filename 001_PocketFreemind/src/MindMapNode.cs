@@ -314,7 +314,7 @@ namespace PocketFreemind {
 						this._Content = (MindMapRichContent)child;
 					}
 					else if (child is MindMapAttribute
-						&& !this._CustomAttributes.ContainsKey(((MindMapAttribute)child).Name)){
+						&& !this.HasCustomAttribute(((MindMapAttribute)child).Name)){
 						MindMapAttribute att = child as MindMapAttribute;
 						// A later attribute of the same name falls through to Items, like a
 						// duplicate icon, and is written back on save.
