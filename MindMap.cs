@@ -181,7 +181,7 @@ namespace PocketFreemind
                 this.OnNodeMovedRight -= value;
             }
         }
-        public event EventHandler<MindMapEventArgs> CurrentMapNodeNodeChanged
+        public event EventHandler<MindMapEventArgs> CurrentMapNodeChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add

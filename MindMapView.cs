@@ -96,7 +96,7 @@ namespace PocketFreemind
         {
             MindMap_MapLoaded(this, new MindMapEventArgs(_MindMap.RootNode));
             _MindMap.MapLoaded += new EventHandler<MindMapEventArgs>(this.MindMap_MapLoaded);
-            _MindMap.CurrentMapNodeNodeChanged += new EventHandler<MindMapEventArgs>(this.MindMap_CurrentMapNodeChanged);
+            _MindMap.CurrentMapNodeChanged += new EventHandler<MindMapEventArgs>(this.MindMap_CurrentMapNodeChanged);
             _MindMap.ChildAdded += new EventHandler<MindMapEventArgs>(this.MindMap_StructureChanged);
             _MindMap.SiblingAdded += new EventHandler<MindMapEventArgs>(this.MindMap_StructureChanged);
             _MindMap.NodeDeleted += new EventHandler<MindMapEventArgs>(this.MindMap_StructureChanged);

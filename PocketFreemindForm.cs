@@ -38,7 +38,7 @@ namespace PocketFreemind
 
             // Handlers are attached before openFile or PerformLoad below, so the first MapLoaded
             // already sets the window title.
-            _MindMap.CurrentMapNodeNodeChanged += 
+            _MindMap.CurrentMapNodeChanged += 
                     new EventHandler<MindMapEventArgs>(this.MindMap_CurrentMapNodeChanged);
             _MindMap.MapLoaded += 
                     new EventHandler<MindMapEventArgs>(this.MindMap_MindMapLoaded);
