@@ -68,12 +68,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnMapLoaded = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnMapLoaded, value);
+                this.OnMapLoaded += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnMapLoaded = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnMapLoaded, value);
+                this.OnMapLoaded -= value;
             }
         }
 
@@ -82,12 +82,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnChildAdded = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnChildAdded, value);
+                this.OnChildAdded += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnChildAdded = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnChildAdded, value);
+                this.OnChildAdded -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> SiblingAdded
@@ -95,12 +95,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnSiblingAdded = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnSiblingAdded, value);
+                this.OnSiblingAdded += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnSiblingAdded = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnSiblingAdded, value);
+                this.OnSiblingAdded -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> NodeDeleted
@@ -108,12 +108,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnNodeDeleted = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnNodeDeleted, value);
+                this.OnNodeDeleted += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnNodeDeleted = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnNodeDeleted, value);
+                this.OnNodeDeleted -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> MovedToRoot
@@ -121,12 +121,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnMovedToRoot = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnMovedToRoot, value);
+                this.OnMovedToRoot += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnMovedToRoot = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnMovedToRoot, value);
+                this.OnMovedToRoot -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> NodeMovedUp
@@ -134,12 +134,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnNodeMovedUp = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnNodeMovedUp, value);
+                this.OnNodeMovedUp += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnNodeMovedUp = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnNodeMovedUp, value);
+                this.OnNodeMovedUp -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> NodeMovedDown
@@ -147,12 +147,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnNodeMovedDown = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnNodeMovedDown, value);
+                this.OnNodeMovedDown += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnNodeMovedDown = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnNodeMovedDown, value);
+                this.OnNodeMovedDown -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> NodeMovedLeft
@@ -160,12 +160,12 @@ namespace PocketFreemind
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.OnNodeMovedLeft = (EventHandler<MindMapEventArgs>)Delegate.Combine(this.OnNodeMovedLeft, value);
+                this.OnNodeMovedLeft += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.OnNodeMovedLeft = (EventHandler<MindMapEventArgs>)Delegate.Remove(this.OnNodeMovedLeft, value);
+                this.OnNodeMovedLeft -= value;
             }
         }
         public event EventHandler<MindMapEventArgs> NodeMovedRight
@@ -271,7 +271,7 @@ namespace PocketFreemind
         /// <summary>
         /// A map counts as new only while FileName is empty; Load and Save both set it.
         /// </summary>
-        public bool IsNew() { return (FileName == "") ? true : false; }
+        public bool IsNew() { return FileName == ""; }
 
         /// <summary>
         /// Gets or sets whether this document has unsaved changes.
@@ -359,32 +359,25 @@ namespace PocketFreemind
         /// <param name="filename">The name of the file to load.</param>
         public void Load(string filename)
         {
-            try
+            // Create an XmlReader
+            using (XmlReader reader = XmlReader.Create(filename))
             {
-                // Create an XmlReader
-                using (XmlReader reader = XmlReader.Create(filename))
+
+                XmlDocument doc = new XmlDocument();
+                doc.Load(reader);
+
+                XmlNodeList childList = doc.ChildNodes;
+                foreach (XmlNode fileNode in childList)
                 {
-
-                    XmlDocument doc = new XmlDocument();
-                    doc.Load(reader);
-
-                    XmlNodeList childList = doc.ChildNodes;
-                    foreach (XmlNode fileNode in childList)
+                    if (fileNode.Name.Equals("map"))
                     {
-                        if (fileNode.Name.Equals("map"))
-                        {
-                            // Only the first top-level "map" element is read; a file without one
-                            // leaves the previous tree in place.
-                            this.FromXml(fileNode);
-                            break;
-                        }
+                        // Only the first top-level "map" element is read; a file without one
+                        // leaves the previous tree in place.
+                        this.FromXml(fileNode);
+                        break;
                     }
-
                 }
-            }
-            catch
-            {
-                throw;
+
             }
 
             // Set after parsing, so a file that fails to load leaves FileName and the selection on
