@@ -128,8 +128,7 @@ namespace PocketFreemind {
 				string val = GetAttribute("FOLDED");
 				// A missing FOLDED attribute reads as "", which counts as not folded; the
 				// comparison ignores case.
-				bool result = val.ToUpper().Equals("TRUE");
-                return result;
+				return val.ToUpper().Equals("TRUE");
 			}
 			set {
 				if (value) {
@@ -151,7 +150,7 @@ namespace PocketFreemind {
 				MindMapItemBase result = null;
 
 				if (this.Items.Count > 0) {
-					result = (MindMapItemBase)Items[0];
+					result = Items[0];
 				}
 				
 				return result;
@@ -209,7 +208,7 @@ namespace PocketFreemind {
 				MindMapItemBase result = null;
 				
 				if (this.Items.Count > 0) {
-					result = (MindMapItemBase)Items[Items.Count - 1];
+					result = Items[Items.Count - 1];
 				}
 				
 				return result;

@@ -22,15 +22,9 @@ namespace PocketFreemind
         /// <param name="seconds">Epoch time in seconds</param>
         public static DateTime FromEpochSeconds(long seconds)
         {
-            DateTime time;
-
-
-            DateTime utcTime = UtcBaseTime;//默认就是1970年
             // The result is converted to local time; e.g. 86400 is 2 January 1970 00:00 UTC, shown
             // in the device's time zone.
-            time = utcTime.Add(new TimeSpan(seconds * TimeSpan.TicksPerSecond)).ToLocalTime();
-
-            return time;
+            return UtcBaseTime.Add(new TimeSpan(seconds * TimeSpan.TicksPerSecond)).ToLocalTime();
         }
         /// <summary>
         /// Returns a C#/.NET DateTime for a UNIX epoch second.
@@ -40,8 +34,7 @@ namespace PocketFreemind
         {
             // Parsed as Int32, so values past 2147483647 throw an OverflowException even though
             // the overload takes a long.
-            long seconds_num = Int32.Parse(seconds);
-            return PocketTimeTranslator.FromEpochSeconds(seconds_num);
+            return PocketTimeTranslator.FromEpochSeconds(Int32.Parse(seconds));
         }
 
         /// <summary>
@@ -50,12 +43,8 @@ namespace PocketFreemind
         /// <param name="time">.NET DateTime instance</param>
         public static long ToEpochSeconds(DateTime time)
         {
-            long epochSeconds;
-
             // A local or unspecified time is taken to UTC before the UTC base is subtracted.
-            epochSeconds = (long)(time.ToUniversalTime() - UtcBaseTime).TotalSeconds;
-
-            return epochSeconds;
+            return (long)(time.ToUniversalTime() - UtcBaseTime).TotalSeconds;
         }
     }
 }
