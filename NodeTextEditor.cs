@@ -167,7 +167,7 @@ namespace PocketFreemind
 			if ( e.KeyChar == '\r' ) {
 				Commit();
 				Hide();
-			} else if ( e.KeyChar == (char)27 ) {
+			} else if ( e.KeyChar == (char)Keys.Escape ) {
 				// The node is let go first, so a LostFocus after hiding commits nothing.
 				_EditedNode = null;
 				Hide();

@@ -114,7 +114,7 @@ namespace PocketFreemind
             {
                 MenuItem m = (MenuItem)sender;
                 // Recent-file menu items carry the full path as their text.
-                string fileName = (string)m.Text.Clone();
+                string fileName = m.Text;
 
                 // A missing file is reported and the recent list and current map are left
                 // untouched.

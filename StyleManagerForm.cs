@@ -249,7 +249,7 @@ namespace PocketFreemind
 			if ( patternListView.SelectedIndices.Count > 0 ) 
 			{
 				// Only the first selected item is acted on.
-				ListViewItem anItem = (ListViewItem)patternListView.Items[patternListView.SelectedIndices[0]];
+				ListViewItem anItem = patternListView.Items[patternListView.SelectedIndices[0]];
 				if ( MessageBox.Show( "Remove \"" + anItem.Text + "\"?", "Remove Style",
 					MessageBoxButtons.YesNo , MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == 
 					DialogResult.Yes ) {
@@ -298,7 +298,7 @@ namespace PocketFreemind
 		{
 			if ( patternListView.SelectedIndices.Count > 0 ) 
 			{
-				ListViewItem aItem = (ListViewItem)patternListView.Items[patternListView.SelectedIndices[0]];
+				ListViewItem aItem = patternListView.Items[patternListView.SelectedIndices[0]];
 				NodeStyle aStyle = (NodeStyle)aItem.Tag;
 				nodeColorButton.Text = ColorToHexString( aStyle.NodeColor );
 				nodeBgColorButton.Text = ColorToHexString( aStyle.BackgroundColor );
@@ -330,7 +330,7 @@ namespace PocketFreemind
 			if ( theColorPicker.ShowDialog() == DialogResult.OK && 
 				patternListView.SelectedIndices.Count > 0 ) 
 			{
-				ListViewItem anItem = (ListViewItem)patternListView.Items[patternListView.SelectedIndices[0]];
+				ListViewItem anItem = patternListView.Items[patternListView.SelectedIndices[0]];
 				NodeStyle aStyle = (NodeStyle)anItem.Tag;
 				aStyle.NodeColor = theColorPicker.Color;
 				nodeColorButton.Text = ColorToHexString( theColorPicker.Color );
@@ -345,7 +345,7 @@ namespace PocketFreemind
 			if ( theColorPicker.ShowDialog() == DialogResult.OK && 
 				patternListView.SelectedIndices.Count > 0 ) 
 			{
-				ListViewItem anItem = (ListViewItem)patternListView.Items[patternListView.SelectedIndices[0]];
+				ListViewItem anItem = patternListView.Items[patternListView.SelectedIndices[0]];
 				NodeStyle aStyle = (NodeStyle)anItem.Tag;
 				aStyle.BackgroundColor = theColorPicker.Color;
 				nodeBgColorButton.Text = ColorToHexString( theColorPicker.Color );
@@ -358,7 +358,7 @@ namespace PocketFreemind
 		{
 			if ( patternListView.SelectedIndices.Count > 0 ) 
 			{
-				ListViewItem anItem = (ListViewItem)patternListView.Items[patternListView.SelectedIndices[0]];
+				ListViewItem anItem = patternListView.Items[patternListView.SelectedIndices[0]];
 				NodeStyle aStyle = (NodeStyle)anItem.Tag;
 				aStyle.Bold = nodeBoldCheckBox.Checked;
 			}
@@ -369,14 +369,12 @@ namespace PocketFreemind
 		{        
 			// Writes each channel as two lowercase hex digits and leaves alpha out, so R 255, G
 			// 136, B 0 gives "#ff8800".
-			String sHex = String.Format("#{0}{1}{2}", 
+			return String.Format("#{0}{1}{2}", 
                 oColor.R.ToString("x2"),
  
                 oColor.G.ToString("x2"),
 
                 oColor.B.ToString("x2"));
- 
-			return sHex;
 		}
 
 
