@@ -166,6 +166,7 @@ namespace PocketFreemind
 			// take action depending on key press
 			if ( e.KeyChar == '\r' ) {
 				Commit();
+				_EditedNode = null;
 				Hide();
 			} else if ( e.KeyChar == (char)Keys.Escape ) {
 				// The node is let go first, so a LostFocus after hiding commits nothing.

@@ -32,6 +32,10 @@ namespace PocketFreemind.Tests
                 Assert.True(app.EditBox.Multiline);
                 Assert.Equal("typed", app.EditBox.Text);
                 App.Key(app.EditBox, '\r');
+                // the line break the multiline box takes after Enter, and a later leaving, change nothing
+                app.EditBox.Text += "\r\n";
+                app.View.Focus();
+                App.Pump();
                 Assert.Equal("typed", b.Text);
                 Assert.Equal("Root(A(A1,A2),typed,C)", app.Shape());
 
